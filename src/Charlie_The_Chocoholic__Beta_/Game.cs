@@ -5,13 +5,11 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Charlie__Windows_.Level;
 using Charlie__Windows_.Menu;
-using Microsoft.Xna.Framework.Storage;
 using Charlie__Windows_.Block;
 using Charlie__Windows_.Enemy;
 

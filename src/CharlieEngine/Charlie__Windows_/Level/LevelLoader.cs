@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Charlie__Windows_.Effect;
 using Charlie__Windows_.Enemy;
 using Charlie__Windows_.Item;
 using Microsoft.Xna.Framework.Content;

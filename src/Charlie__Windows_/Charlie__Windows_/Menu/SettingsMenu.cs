@@ -1,7 +1,6 @@
 using Charlie__Windows_.Level;
 using Charlie__Windows_;
 using Charlie__Windows_.Enemy;
-using Charlie__Windows_.Misc;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
