@@ -420,7 +420,7 @@ namespace Charlie__Windows_.Level
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[12].Position.X + 16f, blocks[12].Position.Y - 48f)));
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[13].Position.X + 16f, blocks[13].Position.Y - 48f)));
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[16].Position.X + 16f, blocks[16].Position.Y - 48f)));
-                recipeSet.Add(new RecipePiece(new Vector2(blocks[20].Position.X + 16f, blocks[20].Position.Y - 48f)));
+                recipeSet.Add(new RecipePiece(new Vector2(blocks[19].Position.X + 16f, blocks[19].Position.Y - 48f)));
             }
             else if (levelNumber == 45) //test moving floor trip (contains GrenadeLama)
             {
