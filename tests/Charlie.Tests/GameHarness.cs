@@ -109,6 +109,25 @@ namespace Charlie.Tests
             Assert.True(condition(), "condition not reached in " + limit + " frames");
         }
 
+        // From the title screen: Start, the character in that place, then the level
+        // (Right jumps 16 levels, Down one), past its cutscene, until it is loaded.
+        public void StartLevel(int level, int character = 0)
+        {
+            Frames(1);
+            Press(Keys.Enter);
+            for (int i = 0; i < character; i++)
+                Press(Keys.Right);
+            Press(Keys.Enter);
+            for (int i = 0; i < level / 16; i++)
+                Press(Keys.Right);
+            for (int i = 0; i < level % 16; i++)
+                Press(Keys.Down);
+            Press(Keys.Enter);
+            for (int i = 0; i < 3 && global::Charlie__Windows_.Charlie.CurrentState == global::Charlie__Windows_.Charlie.State.CUTSCENE; i++)
+                Press(Keys.Space);
+            Until(() => !global::Charlie__Windows_.Charlie.levelStarted, 3);
+        }
+
         // Reads a private field of the game or of one of its parts.
         public static T Field<T>(object owner, string name)
         {
