@@ -48,7 +48,7 @@ namespace Charlie.Tests
                     catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
                     finally { done.Set(); }
                 });
-                done.Wait();
+                Assert.True(done.Wait(TimeSpan.FromMinutes(1)), "the game thread is stuck");
             }
             error?.Throw();
         }

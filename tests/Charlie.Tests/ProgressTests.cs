@@ -79,14 +79,15 @@ namespace Charlie.Tests
             }
 
             // a best time already under the trial: no trial is counted twice, a slower time is not kept
-            using (var game = new GameHarness(save => { save[0] = "2"; save[1] = "5"; save[3] = "0.01"; }))
+            using (var game = new GameHarness(save => { save[0] = "2"; save[1] = "5"; save[3] = "0.05"; }))
             {
                 game.StartLevel(1);
+                game.Until(() => Game.CurrentLevel.CurrentTime.TotalSeconds > 0.05, 1000);
                 Win(game);
                 Assert.False(Game.timeTrialPassed);
                 Assert.False(Game.newBestTime);
                 Assert.Equal("5", game.Save[1]);
-                Assert.Equal("0.01", game.Save[3]);
+                Assert.Equal("0.05", game.Save[3]);
             }
 
             // a best time over the trial, beaten under it: the trial is passed now
