@@ -84,9 +84,11 @@ namespace Charlie.Tests
                 }
         }
 
-        // A bullet fired down onto the player where he stands, moved one frame.
-        static void ShootPlayer()
+        // The player moved away from his start, then a bullet fired down onto him, moved one frame.
+        static void ShootPlayer(GameHarness game)
         {
+            Game.CurrentPlayer.Position += new Vector2(200, 0);
+            game.Frames(1);
             GameHarness.OnGameThread(() =>
                 new Bullet(2, 0, Game.CurrentPlayer.Position, Game.CurrentPlayer.Hitbox, LevelLoader.bulletTex).Update());
         }
@@ -105,9 +107,7 @@ namespace Charlie.Tests
                     Assert.Equal(step.Y, bullet.Position.Y - before.Y, 3);
                 }
 
-                Game.CurrentPlayer.Position += new Vector2(200, 0);
-                game.Frames(1);
-                ShootPlayer();
+                ShootPlayer(game);
                 Assert.Equal(Game.CurrentLevel.StartPos.X, Game.CurrentPlayer.Position.X);
                 Assert.Equal("Unlocked", game.Save[81]);
             }
@@ -115,17 +115,13 @@ namespace Charlie.Tests
             // Selena is bulletproof, but not against slime
             using (var game = Play(8, 4))
             {
-                Game.CurrentPlayer.Position += new Vector2(200, 0);
-                game.Frames(1);
-                ShootPlayer();
+                ShootPlayer(game);
                 Assert.NotEqual(Game.CurrentLevel.StartPos.X, Game.CurrentPlayer.Position.X);
                 Assert.Equal("Locked", game.Save[81]);
             }
             using (var game = Play(36, 4))
             {
-                Game.CurrentPlayer.Position += new Vector2(200, 0);
-                game.Frames(1);
-                ShootPlayer();
+                ShootPlayer(game);
                 Assert.Equal(Game.CurrentLevel.StartPos.X, Game.CurrentPlayer.Position.X);
                 Assert.Equal("Unlocked", game.Save[85]);
                 Assert.Equal("Locked", game.Save[81]);
