@@ -10,7 +10,7 @@ namespace Charlie.Tests
     public class CutsceneTests
     {
         [Fact]
-        public void TheOpeningCutsceneTypesItsTextPausesOnEscAndIsSkippedIntoTheLevel()
+        public void TheOpeningCutsceneTypesItsTextPausesOnEscOrGamepadBackAndIsSkippedIntoTheLevel()
         {
             using (var game = new GameHarness())
             {
@@ -26,6 +26,10 @@ namespace Charlie.Tests
                 game.Frames(20);
                 Assert.Equal("Once upon", GameHarness.Field<string>(cutscene, "displayText"));
                 game.Press(Keys.Escape);
+                Assert.Equal(Cutscene.State.Playing, cutscene.CurrentState);
+                game.PressGamePad(4);
+                Assert.Equal(Cutscene.State.Paused, cutscene.CurrentState);
+                game.PressGamePad(4);
                 Assert.Equal(Cutscene.State.Playing, cutscene.CurrentState);
 
                 game.Press(Keys.Space);

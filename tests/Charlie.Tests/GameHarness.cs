@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Charlie__Windows_;
 using Microsoft.Xna.Framework.Input;
@@ -24,6 +25,20 @@ namespace Charlie.Tests
         static List<Keys> heldKeys => Field<List<Keys>>(typeof(Keyboard), "_keys");
 
         readonly string oldDirectory, folder;
+
+        // SDL's virtual gamepad, in the SDL that MonoGame loaded
+        [DllImport("SDL2")] static extern int SDL_JoystickAttachVirtual(int type, int axes, int buttons, int hats);
+        [DllImport("SDL2")] static extern int SDL_JoystickDetachVirtual(int index);
+        [DllImport("SDL2")] static extern IntPtr SDL_JoystickOpen(int index);
+        [DllImport("SDL2")] static extern void SDL_JoystickClose(IntPtr joystick);
+        [DllImport("SDL2")] static extern int SDL_JoystickSetVirtualButton(IntPtr joystick, int button, byte value);
+        [DllImport("SDL2")] static extern void SDL_JoystickUpdate();
+
+        static GameHarness()
+        {
+            NativeLibrary.SetDllImportResolver(typeof(GameHarness).Assembly, (name, assembly, path) =>
+                name == "SDL2" ? Field<IntPtr>(typeof(GamePad).Assembly.GetType("Sdl"), "NativeLibrary") : IntPtr.Zero);
+        }
 
         public global::Charlie__Windows_.Charlie Game { get; private set; }
         public string SavePath { get; }
@@ -95,6 +110,27 @@ namespace Charlie.Tests
                 Frames(1, key);
                 Frames(1);
             }
+        }
+
+        // A button of gamepad one (in SDL's order: 4 is Back) pressed for one frame and let go
+        // for one: a virtual gamepad, plugged in as MonoGame plugs in a real one, then unplugged.
+        public void PressGamePad(int button)
+        {
+            OnGameThread(() =>
+            {
+                int index = SDL_JoystickAttachVirtual(1, 6, 15, 0);    // 1: a game controller
+                typeof(GamePad).GetMethod("AddDevice", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { index });
+                IntPtr joystick = SDL_JoystickOpen(index);
+                foreach (byte value in new byte[] { 1, 0 })
+                {
+                    SDL_JoystickSetVirtualButton(joystick, button, value);
+                    SDL_JoystickUpdate();
+                    Game.RunOneFrame();
+                }
+                typeof(GamePad).GetMethod("CloseDevices", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                SDL_JoystickClose(joystick);
+                SDL_JoystickDetachVirtual(index);
+            });
         }
 
         // Runs frames, holding keys, until the condition holds; fails after the limit.

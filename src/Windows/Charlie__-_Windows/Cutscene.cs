@@ -56,6 +56,7 @@ namespace Charlie__Windows_
                 }
 
                 pauseKeyPressed = true;
+                skipButtonPressed = true;   // gamepad Back both pauses and skips: this press only pauses
             }
             if (!controller.PauseButton)
             {
