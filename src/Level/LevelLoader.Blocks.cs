@@ -527,7 +527,7 @@ namespace Charlie__Windows_.Level
                     return list;
                 }
             }
-            if (levelNumber == recipeSize)
+            if (levelNumber == 32)
             {
                 for (int x = 0; x < windowWidth; x += blockSize)
                 {
@@ -994,7 +994,7 @@ namespace Charlie__Windows_.Level
                     return list;
                 }
             }
-            if (levelNumber == cannonSize)
+            if (levelNumber == 48)
             {
                 for (int x = -64; x < 0x360; x += blockSize)
                 {

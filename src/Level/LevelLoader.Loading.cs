@@ -16,8 +16,6 @@ namespace Charlie__Windows_.Level
 	partial class LevelLoader
 	{
 		const int blockSize = 64;
-		const int cannonSize = 48;
-		const int recipeSize = 32;
 		const int windowWidth = 800;
 		const int windowHeight = 480;
 
@@ -205,79 +203,79 @@ namespace Charlie__Windows_.Level
 				|| levelNumber == 38 || levelNumber == 39 || levelNumber == 41 || levelNumber == 42
 				|| levelNumber == 45 || (levelNumber >= 48 && levelNumber <= 58))
 			{
-				result = new Rectangle(0, 0, 800, 480);
+				result = new Rectangle(0, 0, windowWidth, windowHeight);
 			}
 			else if (levelNumber == 18)
 			{
-				result = new Rectangle(0, -1 * 480, 800, 3 * 480);
+				result = new Rectangle(0, -1 * windowHeight, windowWidth, 3 * windowHeight);
 			}
 			else if (levelNumber == 21)
 			{
-				result = new Rectangle(-1600, 0, 4400, 480);
+				result = new Rectangle(-1600, 0, 4400, windowHeight);
 			}
 			else if (levelNumber == 24)
 			{
-				result = new Rectangle(0, -1 * 480, 800, 2 * 480);
+				result = new Rectangle(0, -1 * windowHeight, windowWidth, 2 * windowHeight);
 			}
 			else if(levelNumber == 25)
 			{
-				result = new Rectangle(-1600, 0, 5200, 480);
+				result = new Rectangle(-1600, 0, 5200, windowHeight);
 			}
 			else if (levelNumber == 26)
 			{
-				result = new Rectangle(0, -3 * 480, 800, 6 * 480);
+				result = new Rectangle(0, -3 * windowHeight, windowWidth, 6 * windowHeight);
 			}
 			else if (levelNumber == 27)
 			{
-				result = new Rectangle(0, -2 * 480, 800, 2 * 480);
+				result = new Rectangle(0, -2 * windowHeight, windowWidth, 2 * windowHeight);
 			}
 			else if (levelNumber == 28)
 			{
-				result = new Rectangle(0, 0, 800, 2 * 480);
+				result = new Rectangle(0, 0, windowWidth, 2 * windowHeight);
 			}
 			else if (levelNumber == 29)
 			{
-				result = new Rectangle(-1 * 800, 0, 7 * 800, 480);
+				result = new Rectangle(-1 * windowWidth, 0, 7 * windowWidth, windowHeight);
 			}
 			else if (levelNumber == 33)
 			{
-				result = new Rectangle(0, -1 * 480, 800, 2 * 480);
+				result = new Rectangle(0, -1 * windowHeight, windowWidth, 2 * windowHeight);
 			}
 			else if (levelNumber == 37)
 			{
-				result = new Rectangle(0, -3 * 480, 800, 4 * 480);
+				result = new Rectangle(0, -3 * windowHeight, windowWidth, 4 * windowHeight);
 			}
 			else if(levelNumber == 40 || levelNumber == 46)
 			{
-				result = new Rectangle(-1600, 0, 4 * 800, 480);
+				result = new Rectangle(-1600, 0, 4 * windowWidth, windowHeight);
 			}
 			else if(levelNumber == 43)
 			{
-				result = new Rectangle(0, -1200, 800, 4 * 480);
+				result = new Rectangle(0, -1200, windowWidth, 4 * windowHeight);
 			}
 			else if(levelNumber == 44)
 			{
-				result = new Rectangle(0, -4 * 480, 800, 5 * 480);
+				result = new Rectangle(0, -4 * windowHeight, windowWidth, 5 * windowHeight);
 			}
 			else if(levelNumber == 47)
 			{
-				result = new Rectangle(-800, 0, 5 * 800, 480);
+				result = new Rectangle(-windowWidth, 0, 5 * windowWidth, windowHeight);
 			}
 			else if (levelNumber == 59)
 			{
-				result = new Rectangle(-0 - 800, 0, 6 * 800, 480);
+				result = new Rectangle(-1 * windowWidth, 0, 6 * windowWidth, windowHeight);
 			}
 			else if (levelNumber == 60 || levelNumber == 61)
 			{
-				result = new Rectangle(0, 0, 800, 5 * 480);
+				result = new Rectangle(0, 0, windowWidth, 5 * windowHeight);
 			}
 			else if (levelNumber == 62)
 			{
-				result = new Rectangle(0, 0, 2 * 800, 3 * 480);
+				result = new Rectangle(0, 0, 2 * windowWidth, 3 * windowHeight);
 			}
 			else 
 			{
-				result = new Rectangle(0, 0, 800, 5 * 480);
+				result = new Rectangle(0, 0, windowWidth, 5 * windowHeight);
 			}
 			return result;
 		}
@@ -426,7 +424,7 @@ namespace Charlie__Windows_.Level
 			{
 				playerPosition = new Vector2((float)(0), windowHeight - blockSize*2 - Charlie.CurrentPlayer.PlayerTexture.Height);
 			}
-			else if (levelNumber == cannonSize)
+			else if (levelNumber == 48)
 			{
 				playerPosition = new Vector2((float)(blockSize * 3.125), windowHeight - blockSize - Charlie.CurrentPlayer.PlayerTexture.Height);
 			}

@@ -32,7 +32,7 @@ namespace Charlie__Windows_.Level
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[4].Position.X + 21f, 368f)));
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[5].Position.X + 21f, 368f)));
             }
-            else if (levelNumber == 3 || levelNumber == LevelLoader.recipeSize) //test tuning block (like elevator) (includes GrenadeLama)
+            else if (levelNumber == 3 || levelNumber == 32) //test tuning block (like elevator) (includes GrenadeLama)
             {
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[3].Position.X + 21f, blocks[3].Position.Y - 48f)));
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[9].Position.X + 21f, blocks[7].Position.Y - 48f)));
@@ -135,7 +135,7 @@ namespace Charlie__Windows_.Level
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[6].Position.X + 16f, 240f)));
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[30].Position.X + 16f, blocks[30].Position.Y - 48f)));
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[31].Position.X + 16f, blocks[31].Position.Y - 48f)));
-                recipeSet.Add(new RecipePiece(new Vector2(blocks[LevelLoader.recipeSize].Position.X + 16f, blocks[LevelLoader.recipeSize].Position.Y - 48f)));
+                recipeSet.Add(new RecipePiece(new Vector2(blocks[32].Position.X + 16f, blocks[32].Position.Y - 48f)));
             }
             else if (levelNumber == 15) //test tuning block (causes jump) (includes BadVenturePack)
             {
@@ -386,7 +386,7 @@ namespace Charlie__Windows_.Level
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[19].Position.X + 16f, blocks[19].Position.Y - 48f)));
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[23].Position.X + 16f, blocks[23].Position.Y - 48f)));
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[27].Position.X + 16f, blocks[27].Position.Y - 48f)));
-                recipeSet.Add(new RecipePiece(new Vector2(blocks[LevelLoader.recipeSize].Position.X + 16f, blocks[LevelLoader.recipeSize].Position.Y - 48f)));
+                recipeSet.Add(new RecipePiece(new Vector2(blocks[32].Position.X + 16f, blocks[32].Position.Y - 48f)));
             }
             else if (levelNumber == 44) //test scrolling above and below (contains BadVenturePack and Airballoon)
             {
@@ -433,7 +433,7 @@ namespace Charlie__Windows_.Level
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[28].Position.X + 16f, blocks[28].Position.Y - 48f)));
                 recipeSet.Add(new RecipePiece(new Vector2(blocks[33].Position.X + 16f, blocks[33].Position.Y - 48f)));
             }
-            else if (levelNumber == cannonSize) //test hp cannon
+            else if (levelNumber == 48) //test hp cannon
             {
                 recipeSet.Add(new RecipePiece(new Vector2(336f, 368f)));
                 recipeSet.Add(new RecipePiece(new Vector2(528f, 368f)));
