@@ -23,23 +23,23 @@ namespace Charlie__Windows_.Level
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     break;
                 }
-                case 0x10:
+                case 16:
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     break;
                 }
-                case 0x11:
+                case 17:
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 294.4f)));
+                        list.Add(new NormalBlock(new Vector2(x, 294.4f)));
                     }
                     break;
                 }
@@ -50,18 +50,18 @@ namespace Charlie__Windows_.Level
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        if ((x != 0x200) && (x != 0x240))
+                        if ((x != 512) && (x != 576))
                         {
-                            list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                            list.Add(new NormalBlock(new Vector2(x, 416f)));
                         }
                     }
                     return list;
                 }
                 case 2:
                 {
-                    for (int x = 0; x < windowWidth; x += 0x80)
+                    for (int x = 0; x < windowWidth; x += 128)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     return list;
                 }
@@ -69,10 +69,10 @@ namespace Charlie__Windows_.Level
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
-                        if (((x != 0x280) && (x != 0x2c0)) && (x != 0x300))
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
+                        if (((x != 640) && (x != 704)) && (x != 768))
                         {
-                            list.Add(new NormalBlock(new Vector2((float) x, 240f)));
+                            list.Add(new NormalBlock(new Vector2(x, 240f)));
                         }
                     }
                     list.Add(new NormalBlock(new Vector2(736f, 304f)));
@@ -94,9 +94,9 @@ namespace Charlie__Windows_.Level
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        if ((x != 0x180) && (x != 320))
+                        if ((x != 384) && (x != 320))
                         {
-                            list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                            list.Add(new NormalBlock(new Vector2(x, 416f)));
                         }
                     }
                     list.Add(new NormalBlock(new Vector2(list[4].Position.X, 352f)));
@@ -122,9 +122,9 @@ namespace Charlie__Windows_.Level
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        if (((x != 0) && (x != 0xc0)) && (((x != 0x100) && (x != 0x1c0)) && ((x != 0x200) && (x != 0x2c0) && (x != 0x300))))
+                        if (((x != 0) && (x != 192)) && (((x != 256) && (x != 448)) && ((x != 512) && (x != 704) && (x != 768))))
                         {
-                            list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                            list.Add(new NormalBlock(new Vector2(x, 416f)));
                         }
                     }
                     list.Add(new NormalBlock(new Vector2(736f, 320f)));
@@ -142,9 +142,9 @@ namespace Charlie__Windows_.Level
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        if ((x != 0x180) && (x != 0x1c0))
+                        if ((x != 384) && (x != 448))
                         {
-                            list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                            list.Add(new NormalBlock(new Vector2(x, 416f)));
                         }
                     }
                     return list;
@@ -153,9 +153,9 @@ namespace Charlie__Windows_.Level
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        if ((x != 320) && (x != 0x180))
+                        if ((x != 320) && (x != 384))
                         {
-                            list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                            list.Add(new NormalBlock(new Vector2(x, 416f)));
                         }
                     }
                     list.Add(new NormalBlock(new Vector2(list[4].Position.X, 352f)));
@@ -192,7 +192,7 @@ namespace Charlie__Windows_.Level
                 {
                     for (int y = 416; y > 128; y -= blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2(256f, (float) y)));
+                        list.Add(new NormalBlock(new Vector2(256f, y)));
                     }
                     list.Add(new NormalBlock(new Vector2(192f, 320f)));
                     list.Add(new SpikeBlock(new Vector2(192f, 176f)));
@@ -206,7 +206,7 @@ namespace Charlie__Windows_.Level
                 {
                     for (int y = 416; y > 128; y -= blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2(256f, (float) y)));
+                        list.Add(new NormalBlock(new Vector2(256f, y)));
                     }
                     list.Add(new NormalBlock(new Vector2(192f, 320f)));
                     list.Add(new SpikeBlock(new Vector2(192f, 176f)));
@@ -216,7 +216,7 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(192f, 112f)));
                     for (int y = 288; y > -64; y -= blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2(512f, (float) y)));
+                        list.Add(new NormalBlock(new Vector2(512f, y)));
                     }
                     list.Add(new NormalBlock(new Vector2(736f, 320f)));
                     list.Add(new NormalBlock(new Vector2(576f, 224f)));
@@ -241,12 +241,12 @@ namespace Charlie__Windows_.Level
                     list.Add(new SpikeBlock(new Vector2(424f, 224f)));
                     return list;
                 }
-                case 0x10:
+                case 16:
                 {
                     list.Add(new StalactiteBlock(new Vector2(368f, 0f)));
                     return list;
                 }
-                case 0x11:
+                case 17:
                 {
                     float x = 0.00001f + 120f;
                     while (x < 560f)
@@ -256,27 +256,27 @@ namespace Charlie__Windows_.Level
                     }
                     return list;
                 }
-                case 0x12:
+                case 18:
                 {
                     for (int x = 0; x < 672; x += blockSize)
                     {
                         if (x != 320)
                         {
-                            list.Add(new NormalBlock(new Vector2((float) x, 70.399994f)));
+                            list.Add(new NormalBlock(new Vector2(x, 70.399994f)));
                         }
                     }
-                    for (int x = 0x80; x < windowWidth; x += blockSize)
+                    for (int x = 128; x < windowWidth; x += blockSize)
                     {
-                        if ((x != 0x180) && (x != 0x1c0))
+                        if ((x != 384) && (x != 448))
                         {
-                            list.Add(new NormalBlock(new Vector2((float) x, 275.2f)));
+                            list.Add(new NormalBlock(new Vector2(x, 275.2f)));
                         }
                     }
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        if (((x != 0x100) && (x != 320)) && (x != 0x180))
+                        if (((x != 256) && (x != 320)) && (x != 384))
                         {
-                            list.Add(new NormalBlock(new Vector2((float) x, 512f)));
+                            list.Add(new NormalBlock(new Vector2(x, 512f)));
                         }
                     }
                     list.Add(new LavaBlock(new Vector2(320f, 70.399994f)));
@@ -294,20 +294,20 @@ namespace Charlie__Windows_.Level
                     list.Add(new LavaBlock(new Vector2(-112f, 352f)));
                     return list;
                 }
-                case 0x13:
+                case 19:
                 {
                     for (int x = 0; x < 192; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
-                    for (int x = 0xc0; x < 0x240; x += blockSize)
+                    for (int x = 192; x < 576; x += blockSize)
                     {
-                        list.Add(new StalactiteBlock(new Vector2((float) x, 0f)));
-                        list.Add(new LavaBlock(new Vector2((float) x, 416f)));
+                        list.Add(new StalactiteBlock(new Vector2(x, 0f)));
+                        list.Add(new LavaBlock(new Vector2(x, 416f)));
                     }
-                    for (int x = 0x240; x < windowWidth; x += blockSize)
+                    for (int x = 576; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     return list;
                 }
@@ -326,11 +326,11 @@ namespace Charlie__Windows_.Level
                     list.Add(new StalactiteBlock(new Vector2(608f, 0f)));
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new LavaBlock(new Vector2((float) x, 416f)));
+                        list.Add(new LavaBlock(new Vector2(x, 416f)));
                     }
                     return list;
                 }
-                case 0x15:
+                case 21:
                 {
                     list.Add(new MovingBlock(new Vector2(100f, 352f), 2f, new Vector2(1500f, 352f)));
                     list.Add(new StalactiteBlock(new Vector2(400f, 0f)));
@@ -346,32 +346,32 @@ namespace Charlie__Windows_.Level
                     }
                     return list;
                 }
-                case 0x16:
+                case 22:
                 {
                     list.Add(new NormalBlock(new Vector2(0f, 128f)));
                     list.Add(new NormalBlock(new Vector2(64f, 128f)));
                     list.Add(new MovingBlock(new Vector2(200f, 384f), 2f, new Vector2(200f, 128f)));
                     list.Add(new MovingBlock(new Vector2(600f, 384f), 2f, new Vector2(600f, 128f)));
                     list.Add(new MovingBlock(new Vector2(400f, 128f), 4f, new Vector2(400f, 384f)));
-                    for (int y = windowHeight; y >= 0x160; y -= blockSize)
+                    for (int y = windowHeight; y >= 352; y -= blockSize)
                     {
                         for (int x = -64; x <= windowWidth; x += blockSize)
                         {
-                            list.Add(new LavaBlock(new Vector2((float) x, (float) y)));
+                            list.Add(new LavaBlock(new Vector2(x, y)));
                         }
                     }
                     return list;
                 }
-                case 0x17:
+                case 23:
                 {
                     list.Add(new NormalBlock(new Vector2(0f, 80f)));
                     list.Add(new NormalBlock(new Vector2(64f, 80f)));
                     for (int x = -64; x <= windowWidth; x += blockSize)
                     {
-                        if (x != 0x100)
+                        if (x != 256)
                         {
-                            list.Add(new LavaBlock(new Vector2((float) x, 160f)));
-                            list.Add(new LavaBlock(new Vector2((float) x, 224f)));
+                            list.Add(new LavaBlock(new Vector2(x, 160f)));
+                            list.Add(new LavaBlock(new Vector2(x, 224f)));
                         }
                     }
                     list.Add(new MovingBlock(new Vector2(64f, 384f), 8f, new Vector2(672f, 384f)));
@@ -397,16 +397,16 @@ namespace Charlie__Windows_.Level
                     list.Add(new StalactiteBlock(new Vector2(384f, 64f)));
                     list.Add(new StalactiteBlock(new Vector2(512f, 64f)));
                     list.Add(new MovingBlock(new Vector2(736f, 768f), 2f, new Vector2(736f, 352f)));
-                    for (int x = 0x80; x < 640; x += blockSize)
+                    for (int x = 128; x < 640; x += blockSize)
                     {
-                        list.Add(new LavaBlock(new Vector2((float) x, 832f)));
-                        list.Add(new LavaBlock(new Vector2((float) x, 416f)));
+                        list.Add(new LavaBlock(new Vector2(x, 832f)));
+                        list.Add(new LavaBlock(new Vector2(x, 416f)));
                     }
                     list.Add(new NormalBlock(new Vector2(0f, 768f)));
                     list.Add(new NormalBlock(new Vector2(-64f, 768f)));
                     return list;
                 }
-                case 0x19:
+                case 25:
                 {
                     list.Add(new MovingBlock(new Vector2(0f, 96f), 2f, new Vector2(1000f, 96f)));
                     list.Add(new MovingBlock(new Vector2(1500f, 384f), 2f, new Vector2(2500f, 384f)));
@@ -419,19 +419,19 @@ namespace Charlie__Windows_.Level
                     list.Add(new StalactiteBlock(new Vector2(2240f, 0f)));
                     return list;
                 }
-                case 0x1a:
+                case 26:
                 {
                     list.Add(new MovingBlock(new Vector2(96f, 960f), 3.5f, new Vector2(96f, -608f)));
-                    for (int y = 0x440; y < 0x4c0; y += blockSize)
+                    for (int y = 1088; y < 1216; y += blockSize)
                     {
                         for (int x = -64; x <= 864; x += blockSize)
                         {
-                            list.Add(new LavaBlock(new Vector2((float) x, (float) y)));
+                            list.Add(new LavaBlock(new Vector2(x, y)));
                         }
                     }
-                    for (int y = 0x400; y >= -608; y -= blockSize)
+                    for (int y = 1024; y >= -608; y -= blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2(192f, (float) y)));
+                        list.Add(new NormalBlock(new Vector2(192f, y)));
                     }
                     list.Add(new StalactiteBlock(new Vector2(288f, -512f)));
                     list.Add(new StalactiteBlock(new Vector2(736f, -160f)));
@@ -442,7 +442,7 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(512f, 960f)));
                     return list;
                 }
-                case 0x1b:
+                case 27:
                 {
                     list.Add(new MovingBlock(new Vector2(660f, 416f), 2f, new Vector2(66f, 416f)));
                     list.Add(new MovingBlock(new Vector2(66f, -177.33333f), 2f, new Vector2(660f, -177.33333f)));
@@ -453,16 +453,16 @@ namespace Charlie__Windows_.Level
                     list.Add(new StalactiteBlock(new Vector2(368f, -439.99997f)));
                     list.Add(new StalactiteBlock(new Vector2(168f, 155.99998f)));
                     list.Add(new StalactiteBlock(new Vector2(568f, 155.99998f)));
-                    for (int y = 0x220; y < 0x2a0; y += blockSize)
+                    for (int y = 544; y < 672; y += blockSize)
                     {
                         for (int x = -64; x <= 864; x += blockSize)
                         {
-                            list.Add(new LavaBlock(new Vector2((float) x, (float) y)));
+                            list.Add(new LavaBlock(new Vector2(x, y)));
                         }
                     }
                     return list;
                 }
-                case 0x1c:
+                case 28:
                 {
                     for (float x = 208f; x <= 568f; x += 64f)
                     {
@@ -483,16 +483,16 @@ namespace Charlie__Windows_.Level
                     list.Add(new StalactiteBlock(new Vector2(200f, -352f)));
                     list.Add(new StalactiteBlock(new Vector2(520f, -352f)));
                     list.Add(new MovingBlock(new Vector2(368f, 224f), 2f, new Vector2(368f, -64f)));
-                    for (int y = 0x1a0; y < 0x220; y += blockSize)
+                    for (int y = 416; y < 544; y += blockSize)
                     {
                         for (int x = -64; x <= 864; x += blockSize)
                         {
-                            list.Add(new LavaBlock(new Vector2((float) x, (float) y)));
+                            list.Add(new LavaBlock(new Vector2(x, y)));
                         }
                     }
                     return list;
                 }
-                case 0x1d:
+                case 29:
                 {
                     list.Add(new SpikeBlock(new Vector2(384f, 208f)));
                     list.Add(new SpikeBlock(new Vector2(1088f, 208f)));
@@ -514,11 +514,11 @@ namespace Charlie__Windows_.Level
                     list.Add(new MovingBlock(new Vector2(68f, 352f), 2f, new Vector2(668f, 352f)));
                     return list;
                 }
-                case 0x1f:
+                case 31:
                 {
                     for (int x = 0; x <= windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 352f)));
+                        list.Add(new NormalBlock(new Vector2(x, 352f)));
                     }
                     list.Add(new StalactiteBlock(new Vector2(68f, 0f)));
                     list.Add(new StalactiteBlock(new Vector2(268f, 0f)));
@@ -531,10 +531,10 @@ namespace Charlie__Windows_.Level
             {
                 for (int x = 0; x < windowWidth; x += blockSize)
                 {
-                    list.Add(new NormalBlock(new Vector2((float) x, 416f)));
-                    if (((x != 0x280) && (x != 0x2c0)) && (x != 0x300))
+                    list.Add(new NormalBlock(new Vector2(x, 416f)));
+                    if (((x != 640) && (x != 704)) && (x != 768))
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 240f)));
+                        list.Add(new NormalBlock(new Vector2(x, 240f)));
                     }
                 }
                 list.Add(new NormalBlock(new Vector2(736f, 304f)));
@@ -543,11 +543,11 @@ namespace Charlie__Windows_.Level
             }
             switch (levelNumber)
             {
-                case 0x21:
+                case 33:
                 {
-                    for (int x = -64; x < 0x360; x += blockSize)
+                    for (int x = -64; x < 864; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 896f)));
+                        list.Add(new NormalBlock(new Vector2(x, 896f)));
                     }
                     list.Add(new NormalBlock(new Vector2(736f, 784f)));
                     list.Add(new NormalBlock(new Vector2(576f, 688f)));
@@ -565,7 +565,7 @@ namespace Charlie__Windows_.Level
                     list.Add(new Ghost(new Vector2(640f, -768f), ghostTex));
                     return list;
                 }
-                case 0x22:
+                case 34:
                 {
                     list.Add(new NormalBlock(new Vector2(368f, 192f)));
                     list.Add(new NormalBlock(new Vector2(192f, 128f)));
@@ -582,15 +582,15 @@ namespace Charlie__Windows_.Level
                     list.Add(new Ghost(new Vector2(544f, 400f), ghostTex));
                     return list;
                 }
-                case 0x23:
+                case 35:
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     for (int step = 2; step < 6; step++)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) ((step + 1) * blockSize), (float) (windowHeight - (step * blockSize)))));
+                        list.Add(new NormalBlock(new Vector2((step + 1) * blockSize, windowHeight - (step * blockSize))));
                     }
                     list.Add(new NormalBlock(new Vector2(448f, 224f)));
                     list.Add(new NormalBlock(new Vector2(512f, 288f)));
@@ -601,18 +601,18 @@ namespace Charlie__Windows_.Level
                     list.Add(slimer);
                     return list;
                 }
-                case 0x24:
+                case 36:
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     list.Add(new MovingBlock(new Vector2(50f, 352f), 2f, new Vector2(50f, 80f)));
                     list.Add(new MovingBlock(new Vector2(700f, 80f), 2f, new Vector2(700f, 352f)));
                     list.Add(new NormalBlock(new Vector2(168f, 80f)));
                     list.Add(new NormalBlock(new Vector2(368f, 80f)));
                     list.Add(new NormalBlock(new Vector2(568f, 80f)));
-                    Ghost middleSlimer = new Ghost(new Vector2((float) (400 - (slimerGhostTex.Width / 2)), 144f), slimerGhostTex) {
+                    Ghost middleSlimer = new Ghost(new Vector2(400 - (slimerGhostTex.Width / 2), 144f), slimerGhostTex) {
                         Slimer = true
                     };
                     Ghost leftSlimer = new Ghost(new Vector2((280f - (slimerGhostTex.Width / 2)), 192f), slimerGhostTex) {
@@ -626,11 +626,11 @@ namespace Charlie__Windows_.Level
                     list.Add(rightSlimer);
                     return list;
                 }
-                case 0x25:
+                case 37:
                 {
-                    for (int x = -64; x < 0x360; x += blockSize)
+                    for (int x = -64; x < 864; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     MovingBlock lowerBlock = new MovingBlock(new Vector2(468f, -160f), 2f, new Vector2(468f, 352f)) {
                         ExtraStartPos = new Vector2(0f, 320f)
@@ -642,7 +642,7 @@ namespace Charlie__Windows_.Level
                     upperBlock.UpdateRect(0, -320, 0, 0);
                     list.Add(lowerBlock);
                     list.Add(upperBlock);
-                    Ghost leftSlimer = new Ghost(new Vector2((float) (200 - (ghostTex.Width / 2)), 560f), slimerGhostTex) {
+                    Ghost leftSlimer = new Ghost(new Vector2(200 - (ghostTex.Width / 2), 560f), slimerGhostTex) {
                         Slimer = true
                     };
                     Ghost rightSlimer = new Ghost(new Vector2((600f - (ghostTex.Width / 2)), 560f), slimerGhostTex) {
@@ -656,7 +656,7 @@ namespace Charlie__Windows_.Level
                     list.Add(farSlimer);
                     return list;
                 }
-                case 0x26:
+                case 38:
                 {
                     list.Add(new NormalBlock(new Vector2(0f, 352f)));
                     list.Add(new NormalBlock(new Vector2(64f, 352f)));
@@ -668,7 +668,7 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(768f, 352f)));
                     return list;
                 }
-                case 0x27:
+                case 39:
                 {
                     list.Add(new NormalBlock(new Vector2(736f, 416f)));
                     list.Add(new NormalBlock(new Vector2(672f, 416f)));
@@ -679,9 +679,9 @@ namespace Charlie__Windows_.Level
                     list.Add(new Gravestone(new Vector2(96f, 80f)));
                     list.Add(new Gravestone(new Vector2(0f, 288f)));
                     list.Add(new Gravestone(new Vector2(192f, 288f)));
-                    for (int x = 0x260; x > -64; x -= blockSize)
+                    for (int x = 608; x > -64; x -= blockSize)
                     {
-                        list.Add(new SpikeBlock(new Vector2((float) x, 416f)));
+                        list.Add(new SpikeBlock(new Vector2(x, 416f)));
                     }
                     return list;
                 }
@@ -696,7 +696,7 @@ namespace Charlie__Windows_.Level
                     }
                     return list;
                 }
-                case 0x29:
+                case 41:
                 {
                     list.Add(new NormalBlock(new Vector2(336f, 416f)));
                     list.Add(new NormalBlock(new Vector2(400f, 416f)));
@@ -718,16 +718,16 @@ namespace Charlie__Windows_.Level
                     list.Add(topSpawner);
                     return list;
                 }
-                case 0x2a:
+                case 42:
                 {
                     list.Add(new NormalBlock(new Vector2(736f, 416f)));
                     list.Add(new NormalBlock(new Vector2(672f, 416f)));
                     list.Add(new NormalBlock(new Vector2(608f, 416f)));
                     list.Add(new Gravestone(new Vector2(160f, 352f)));
                     list.Add(new Gravestone(new Vector2(32f, 256f)));
-                    for (int x = 0xe0; x < 0x260; x += blockSize)
+                    for (int x = 224; x < 608; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 192f)));
+                        list.Add(new NormalBlock(new Vector2(x, 192f)));
                     }
                     list.Add(new Gravestone(new Vector2(688f, 128f)));
                     list.Add(new Gravestone(new Vector2(512f, 64f)));
@@ -743,7 +743,7 @@ namespace Charlie__Windows_.Level
                     list.Add(leftSpawner);
                     return list;
                 }
-                case 0x2b:
+                case 43:
                 {
                     list.Add(new Gravestone(new Vector2(368f, -832f)));
                     list.Add(new Gravestone(new Vector2(368f, -704f)));
@@ -790,43 +790,43 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(368f, -1152f)));
                     for (int row = -2; row < 9; row++)
                     {
-                        list.Add(new NormalBlock(new Vector2(304f, (float) (-960 + (blockSize * row)))));
+                        list.Add(new NormalBlock(new Vector2(304f, -960 + (blockSize * row))));
                     }
                     for (int row = -2; row < 7; row++)
                     {
-                        list.Add(new NormalBlock(new Vector2(432f, (float) (-960 + (blockSize * row)))));
+                        list.Add(new NormalBlock(new Vector2(432f, -960 + (blockSize * row))));
                     }
                     for (int column = 1; column < 6; column++)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) (0x1b0 + (blockSize * column)), -576f)));
+                        list.Add(new NormalBlock(new Vector2(432 + (blockSize * column), -576f)));
                     }
                     for (int row = 6; row < 15; row++)
                     {
-                        list.Add(new NormalBlock(new Vector2(752f, (float) (-960 + (blockSize * row)))));
+                        list.Add(new NormalBlock(new Vector2(752f, -960 + (blockSize * row))));
                     }
                     for (int row = 9; row < 13; row++)
                     {
-                        list.Add(new NormalBlock(new Vector2(624f, (float) (-960 + (blockSize * row)))));
+                        list.Add(new NormalBlock(new Vector2(624f, -960 + (blockSize * row))));
                     }
                     for (float offset = -6.5f; offset < 3.5f; offset += 1f)
                     {
                         list.Add(new NormalBlock(new Vector2(400f + (64f * offset), -192f)));
                     }
-                    for (int row = 13; row < 0x19; row++)
+                    for (int row = 13; row < 25; row++)
                     {
-                        list.Add(new NormalBlock(new Vector2(-16f, (float) (-960 + (blockSize * row)))));
-                        if ((((row != 13) && (row != 0x17)) && (row != 0x18)) && (row != 0x19))
+                        list.Add(new NormalBlock(new Vector2(-16f, -960 + (blockSize * row))));
+                        if ((((row != 13) && (row != 23)) && (row != 24)) && (row != 25))
                         {
-                            list.Add(new NormalBlock(new Vector2(112f, (float) (-960 + (blockSize * row)))));
+                            list.Add(new NormalBlock(new Vector2(112f, -960 + (blockSize * row))));
                         }
                     }
                     return list;
                 }
-                case 0x2c:
+                case 44:
                 {
-                    for (int x = -64; x < 0x360; x += blockSize)
+                    for (int x = -64; x < 864; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     MovingBlock firstBlock = new MovingBlock(new Vector2(268f, -160f), 2f, new Vector2(268f, 352f)) {
                         ExtraStartPos = new Vector2(0f, 320f)
@@ -860,11 +860,11 @@ namespace Charlie__Windows_.Level
                     list.Add(new Ghost(new Vector2(-80f, -608f), ghostTex));
                     return list;
                 }
-                case 0x2f:
+                case 47:
                 {
-                    for (int x = 0; x < 0xc80; x += blockSize)
+                    for (int x = 0; x < 3200; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 352f)));
+                        list.Add(new NormalBlock(new Vector2(x, 352f)));
                     }
                     list.Add(new Ghost(new Vector2(448f, 432f), ghostTex));
                     list.Add(new Ghost(new Vector2(896f, 528f), ghostTex));
@@ -893,7 +893,7 @@ namespace Charlie__Windows_.Level
                     list.Add(fifthSlimer);
                     return list;
                 }
-                case 0x2e:
+                case 46:
                 {
                     list.Add(new NormalBlock(new Vector2(-64f, 416f)));
                     list.Add(new NormalBlock(new Vector2(0f, 416f)));
@@ -935,7 +935,7 @@ namespace Charlie__Windows_.Level
                     list.Add(rightUpperSpawner);
                     return list;
                 }
-                case 0x2d:
+                case 45:
                 {
                     for (int column = 1; column < 14; column++)
                     {
@@ -943,7 +943,7 @@ namespace Charlie__Windows_.Level
                         {
                             column = 9;
                         }
-                        list.Add(new NormalBlock(new Vector2((float) (windowWidth - (blockSize * column)), 416f)));
+                        list.Add(new NormalBlock(new Vector2(windowWidth - (blockSize * column), 416f)));
                     }
                     Gravestone firstSpawner = new Gravestone(new Vector2(480f, 416f)) {
                         SpawnRegular = true
@@ -968,7 +968,7 @@ namespace Charlie__Windows_.Level
                         {
                             column = 9;
                         }
-                        list.Add(new NormalBlock(new Vector2((float) (windowWidth - (blockSize * column)), 256f)));
+                        list.Add(new NormalBlock(new Vector2(windowWidth - (blockSize * column), 256f)));
                     }
                     firstSpawner = new Gravestone(new Vector2(480f, 256f)) {
                         SpawnSlimer = true
@@ -996,34 +996,34 @@ namespace Charlie__Windows_.Level
             }
             if (levelNumber == 48)
             {
-                for (int x = -64; x < 0x360; x += blockSize)
+                for (int x = -64; x < 864; x += blockSize)
                 {
-                    list.Add(new Conveyor(new Vector2((float) x, 416f), -0.7f));
+                    list.Add(new Conveyor(new Vector2(x, 416f), -0.7f));
                 }
                 return list;
             }
             switch (levelNumber)
             {
-                case 0x31:
+                case 49:
                 {
                     list.Add(new NormalBlock(new Vector2(-32f, 416f)));
                     list.Add(new NormalBlock(new Vector2(32f, 416f)));
-                    for (int x = 0x60; x < 0x150; x += blockSize)
+                    for (int x = 96; x < 336; x += blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 416f), -3.6f));
+                        list.Add(new Conveyor(new Vector2(x, 416f), -3.6f));
                     }
-                    for (int x = 0x1c0; x < windowWidth; x += blockSize)
+                    for (int x = 448; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 416f), 3.6f));
+                        list.Add(new Conveyor(new Vector2(x, 416f), 3.6f));
                     }
                     list.Add(new MovingBlock(new Vector2(368f, 160f), 1f, new Vector2(368f, 352f)));
-                    for (int x = -96; x < 0x110; x += blockSize)
+                    for (int x = -96; x < 272; x += blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 160f), -3.6f));
+                        list.Add(new Conveyor(new Vector2(x, 160f), -3.6f));
                     }
-                    for (int x = 0x380; x > 0x1d0; x -= blockSize)
+                    for (int x = 896; x > 464; x -= blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 160f), 3.6f));
+                        list.Add(new Conveyor(new Vector2(x, 160f), 3.6f));
                     }
                     list.Add(new SpikeBlock(new Vector2(168f, -22.4f)));
                     list.Add(new SpikeBlock(new Vector2(568f, -22.4f)));
@@ -1035,7 +1035,7 @@ namespace Charlie__Windows_.Level
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     list.Add(new SpikeBlock(new Vector2(96f, 372.8f)));
                     list.Add(new SpikeBlock(new Vector2(240f, 372.8f)));
@@ -1043,11 +1043,11 @@ namespace Charlie__Windows_.Level
                     list.Add(new SpikeBlock(new Vector2(640f, 372.8f)));
                     return list;
                 }
-                case 0x33:
+                case 51:
                 {
                     for (int x = 0; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
                     }
                     list.Add(new NormalBlock(new Vector2(-64f, 302.992f)));
                     list.Add(new NormalBlock(new Vector2(0f, 302.992f)));
@@ -1060,25 +1060,25 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(768f, 302.992f)));
                     return list;
                 }
-                case 0x34:
+                case 52:
                 {
                     list.Add(new NormalBlock(new Vector2(0f, 416f)));
                     list.Add(new NormalBlock(new Vector2(64f, 416f)));
                     list.Add(new NormalBlock(new Vector2(128f, 416f)));
                     for (int step = 2; step < 8; step++)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) ((step + 1) * blockSize), (float) (windowHeight - (blockSize * step)))));
+                        list.Add(new NormalBlock(new Vector2((step + 1) * blockSize, windowHeight - (blockSize * step))));
                     }
                     list.Add(new NormalBlock(new Vector2(576f, 32f)));
                     list.Add(new NormalBlock(new Vector2(704f, 416f)));
                     list.Add(new NormalBlock(new Vector2(768f, 416f)));
                     return list;
                 }
-                case 0x35:
+                case 53:
                 {
-                    for (int x = -80; x < 0x3a0; x += blockSize)
+                    for (int x = -80; x < 928; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 288f)));
+                        list.Add(new NormalBlock(new Vector2(x, 288f)));
                     }
                     list.Add(new NormalBlock(new Vector2(368f, 224f)));
                     list.Add(new NormalBlock(new Vector2(368f, 160f)));
@@ -1087,80 +1087,80 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(368f, -32f)));
                     return list;
                 }
-                case 0x36:
+                case 54:
                 {
                     for (int x = 304; x > 0; x -= blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 448f)));
-                        list.Add(new NormalBlock(new Vector2((float) x, 128f)));
-                        list.Add(new NormalBlock(new Vector2((float) x, 284.80002f)));
+                        list.Add(new NormalBlock(new Vector2(x, 448f)));
+                        list.Add(new NormalBlock(new Vector2(x, 128f)));
+                        list.Add(new NormalBlock(new Vector2(x, 284.80002f)));
                     }
-                    for (int x = 0x1b0; x < 0x2e0; x += blockSize)
+                    for (int x = 432; x < 736; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 448f)));
-                        list.Add(new NormalBlock(new Vector2((float) x, 128f)));
-                        list.Add(new NormalBlock(new Vector2((float) x, 284.80002f)));
+                        list.Add(new NormalBlock(new Vector2(x, 448f)));
+                        list.Add(new NormalBlock(new Vector2(x, 128f)));
+                        list.Add(new NormalBlock(new Vector2(x, 284.80002f)));
                     }
                     for (int y = 0; y < windowHeight; y += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2(-16f, (float) y)));
-                        list.Add(new NormalBlock(new Vector2(368f, (float) y)));
-                        list.Add(new NormalBlock(new Vector2(752f, (float) y)));
+                        list.Add(new NormalBlock(new Vector2(-16f, y)));
+                        list.Add(new NormalBlock(new Vector2(368f, y)));
+                        list.Add(new NormalBlock(new Vector2(752f, y)));
                     }
                     return list;
                 }
-                case 0x37:
+                case 55:
                 {
                     for (int x = 304; x > 0; x -= blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
-                        list.Add(new NormalBlock(new Vector2((float) x, 176f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 176f)));
                     }
-                    for (int x = 0x1b0; x < 0x2e0; x += blockSize)
+                    for (int x = 432; x < 736; x += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2((float) x, 416f)));
-                        list.Add(new NormalBlock(new Vector2((float) x, 176f)));
+                        list.Add(new NormalBlock(new Vector2(x, 416f)));
+                        list.Add(new NormalBlock(new Vector2(x, 176f)));
                     }
                     for (int y = 0; y < windowHeight; y += blockSize)
                     {
-                        list.Add(new NormalBlock(new Vector2(-16f, (float) y)));
-                        list.Add(new NormalBlock(new Vector2(368f, (float) y)));
-                        list.Add(new NormalBlock(new Vector2(752f, (float) y)));
+                        list.Add(new NormalBlock(new Vector2(-16f, y)));
+                        list.Add(new NormalBlock(new Vector2(368f, y)));
+                        list.Add(new NormalBlock(new Vector2(752f, y)));
                     }
                     return list;
                 }
-                case 0x39:
+                case 57:
                 {
                     list.Add(new NormalBlock(new Vector2(0f, 416f)));
                     for (int x = blockSize; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 416f), -3.6f));
+                        list.Add(new Conveyor(new Vector2(x, 416f), -3.6f));
                     }
-                    for (int x = 0; x < 0x2a0; x += blockSize)
+                    for (int x = 0; x < 672; x += blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 176f), 3.6f));
+                        list.Add(new Conveyor(new Vector2(x, 176f), 3.6f));
                     }
                     list.Add(new MovingBlock(new Vector2(720f, 352f), 2f, new Vector2(720f, 176f)));
                     return list;
                 }
-                case 0x3a:
+                case 58:
                 {
                     list.Add(new NormalBlock(new Vector2(256f, 416f)));
                     list.Add(new NormalBlock(new Vector2(512f, 464f)));
-                    for (int x = 0x140; x < 0x200; x += blockSize)
+                    for (int x = 320; x < 512; x += blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 416f), -0.5f));
+                        list.Add(new Conveyor(new Vector2(x, 416f), -0.5f));
                     }
-                    for (int x = 0x240; x < windowWidth; x += blockSize)
+                    for (int x = 576; x < windowWidth; x += blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 416f), -3.6f));
+                        list.Add(new Conveyor(new Vector2(x, 416f), -3.6f));
                     }
                     list.Add(new MovingBlock(new Vector2(704f, 352f), 2f, new Vector2(704f, 128f)));
-                    for (int x = 0x100; x < 640; x += blockSize)
+                    for (int x = 256; x < 640; x += blockSize)
                     {
-                        if ((x != 0x140) && (x != 0x1c0))
+                        if ((x != 320) && (x != 448))
                         {
-                            list.Add(new Conveyor(new Vector2((float) x, 160f), 3.6f));
+                            list.Add(new Conveyor(new Vector2(x, 160f), 3.6f));
                         }
                     }
                     list.Add(new NormalBlock(new Vector2(0f, 352f)));
@@ -1168,17 +1168,17 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(0f, 96f)));
                     list.Add(new NormalBlock(new Vector2(320f, 208f)));
                     list.Add(new NormalBlock(new Vector2(448f, 208f)));
-                    for (int x = 0; x < 0x100; x += blockSize)
+                    for (int x = 0; x < 256; x += blockSize)
                     {
-                        list.Add(new SpikeBlock(new Vector2((float) x, 416f)));
+                        list.Add(new SpikeBlock(new Vector2(x, 416f)));
                     }
-                    for (int y = 0x160; y > 0x80; y -= blockSize)
+                    for (int y = 352; y > 128; y -= blockSize)
                     {
-                        list.Add(new SpikeBlock(new Vector2(192f, (float) y)));
+                        list.Add(new SpikeBlock(new Vector2(192f, y)));
                     }
                     return list;
                 }
-                case 0x3b:
+                case 59:
                 {
                     list.Add(new NormalBlock(new Vector2(0f, 416f)));
                     list.Add(new NormalBlock(new Vector2(64f, 416f)));
@@ -1194,9 +1194,9 @@ namespace Charlie__Windows_.Level
                     list.Add(new Conveyor(new Vector2(2272f, 128f), -6f));
                     list.Add(new Conveyor(new Vector2(2560f, 224f), -6f));
                     list.Add(new NormalBlock(new Vector2(2944f, 448f)));
-                    for (int x = 0x80; x < 0xb80; x += blockSize)
+                    for (int x = 128; x < 2944; x += blockSize)
                     {
-                        list.Add(new SpikeBlock(new Vector2((float) x, 416f)));
+                        list.Add(new SpikeBlock(new Vector2(x, 416f)));
                     }
                     list.Add(new SpikeBlock(new Vector2(3008f, 416f)));
                     return list;
@@ -1230,13 +1230,13 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(800f, 1792f)));
                     list.Add(new NormalBlock(new Vector2(736f, 1792f)));
                     list.Add(new NormalBlock(new Vector2(672f, 1792f)));
-                    for (int x = -64; x < 0x3a0; x += blockSize)
+                    for (int x = -64; x < 928; x += blockSize)
                     {
-                        list.Add(new SpikeBlock(new Vector2((float) x, 1920f)));
+                        list.Add(new SpikeBlock(new Vector2(x, 1920f)));
                     }
                     return list;
                 }
-                case 0x3d:
+                case 61:
                 {
                     list.Add(new MovingBlock(new Vector2(368f, 1920f), 2f, new Vector2(368f, 0f)));
                     list.Add(new MovingBlock(new Vector2(272f, 1920f), 2f, new Vector2(272f, 0f)));
@@ -1282,39 +1282,39 @@ namespace Charlie__Windows_.Level
                     }
                     return list;
                 }
-                case 0x3e:
+                case 62:
                 {
-                    for (int y = 0; y < 0x5a0; y += blockSize)
+                    for (int y = 0; y < 1440; y += blockSize)
                     {
-                        if ((y >= windowHeight) && (y < 0x220))
+                        if ((y >= windowHeight) && (y < 544))
                         {
-                            list.Add(new SpikeBlock(new Vector2(24f, (float) y)));
-                            list.Add(new SpikeBlock(new Vector2(176f, (float) y)));
+                            list.Add(new SpikeBlock(new Vector2(24f, y)));
+                            list.Add(new SpikeBlock(new Vector2(176f, y)));
                         }
-                        else if ((y >= 0x220) && (y < 608))
+                        else if ((y >= 544) && (y < 608))
                         {
-                            list.Add(new SpikeBlock(new Vector2(41.6f, (float) y)));
-                            list.Add(new SpikeBlock(new Vector2(208f, (float) y)));
+                            list.Add(new SpikeBlock(new Vector2(41.6f, y)));
+                            list.Add(new SpikeBlock(new Vector2(208f, y)));
                         }
                         else if ((y >= 608) && (y < 960))
                         {
-                            list.Add(new SpikeBlock(new Vector2(65.6f, (float) y)));
-                            list.Add(new SpikeBlock(new Vector2(209.6f, (float) y)));
+                            list.Add(new SpikeBlock(new Vector2(65.6f, y)));
+                            list.Add(new SpikeBlock(new Vector2(209.6f, y)));
                         }
-                        else if ((y >= 960) && (y < 0x400))
+                        else if ((y >= 960) && (y < 1024))
                         {
-                            list.Add(new SpikeBlock(new Vector2(41.6f, (float) y)));
-                            list.Add(new SpikeBlock(new Vector2(208f, (float) y)));
+                            list.Add(new SpikeBlock(new Vector2(41.6f, y)));
+                            list.Add(new SpikeBlock(new Vector2(208f, y)));
                         }
-                        else if ((y >= 0x400) && (y < 0x440))
+                        else if ((y >= 1024) && (y < 1088))
                         {
-                            list.Add(new SpikeBlock(new Vector2(24f, (float) y)));
-                            list.Add(new SpikeBlock(new Vector2(176f, (float) y)));
+                            list.Add(new SpikeBlock(new Vector2(24f, y)));
+                            list.Add(new SpikeBlock(new Vector2(176f, y)));
                         }
                         else
                         {
-                            list.Add(new SpikeBlock(new Vector2(0f, (float) y)));
-                            list.Add(new SpikeBlock(new Vector2(144f, (float) y)));
+                            list.Add(new SpikeBlock(new Vector2(0f, y)));
+                            list.Add(new SpikeBlock(new Vector2(144f, y)));
                         }
                     }
                     list.Add(new NormalBlock(new Vector2(272f, 192f)));
@@ -1323,19 +1323,19 @@ namespace Charlie__Windows_.Level
                     list.Add(new SpikeBlock(new Vector2(528f, 960f)));
                     list.Add(new SpikeBlock(new Vector2(528f, 1280f)));
                     list.Add(new SpikeBlock(new Vector2(656f, 1280f)));
-                    for (int y = 0; y < 0x5a0; y += blockSize)
+                    for (int y = 0; y < 1440; y += blockSize)
                     {
-                        list.Add(new SpikeBlock(new Vector2(800f, (float) y)));
-                        list.Add(new SpikeBlock(new Vector2(1632f, (float) y)));
+                        list.Add(new SpikeBlock(new Vector2(800f, y)));
+                        list.Add(new SpikeBlock(new Vector2(1632f, y)));
                     }
                     list.Add(new NormalBlock(new Vector2(928f, 192f)));
-                    for (int x = 0x4e0; x < 0x660; x += blockSize)
+                    for (int x = 1248; x < 1632; x += blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 320f), 6f));
+                        list.Add(new Conveyor(new Vector2(x, 320f), 6f));
                     }
-                    for (int x = 0x360; x < 0x4e0; x += blockSize)
+                    for (int x = 864; x < 1248; x += blockSize)
                     {
-                        list.Add(new Conveyor(new Vector2((float) x, 512f), -6f));
+                        list.Add(new Conveyor(new Vector2(x, 512f), -6f));
                     }
                     list.Add(new SpikeBlock(new Vector2(1024f, 480f)));
                     list.Add(new SpikeBlock(new Vector2(1408f, 288f)));
@@ -1344,7 +1344,7 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(1280f, 1152f)));
                     return list;
                 }
-                case 0x3f:
+                case 63:
                 {
                     for (float x = 100f; x < 572f; x += blockSize)
                     {

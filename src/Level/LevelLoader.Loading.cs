@@ -354,7 +354,7 @@ namespace Charlie__Windows_.Level
 			}
 			else if (levelNumber == 29)
 			{
-				playerPosition = new Vector2((float)(blockSize * 2), windowHeight / 2 - Charlie.CurrentPlayer.PlayerTexture.Height);
+				playerPosition = new Vector2(blockSize * 2, windowHeight / 2 - Charlie.CurrentPlayer.PlayerTexture.Height);
 			}
 			else if (levelNumber == 30)
 			{
@@ -394,11 +394,11 @@ namespace Charlie__Windows_.Level
 			}
 			else if (levelNumber == 40)
 			{
-				playerPosition = new Vector2((float)(-Charlie.CurrentPlayer.PlayerTexture.Width / 6), 5*blockSize - Charlie.CurrentPlayer.PlayerTexture.Height);
+				playerPosition = new Vector2(-Charlie.CurrentPlayer.PlayerTexture.Width / 6, 5*blockSize - Charlie.CurrentPlayer.PlayerTexture.Height);
 			}
 			else if (levelNumber == 41)
 			{
-				playerPosition = new Vector2((float)(windowWidth / 2 - Charlie.CurrentPlayer.PlayerTexture.Width / 6), windowHeight - blockSize - Charlie.CurrentPlayer.PlayerTexture.Height);
+				playerPosition = new Vector2(windowWidth / 2 - Charlie.CurrentPlayer.PlayerTexture.Width / 6, windowHeight - blockSize - Charlie.CurrentPlayer.PlayerTexture.Height);
 			}
 			else if (levelNumber == 42)
 			{
@@ -406,11 +406,11 @@ namespace Charlie__Windows_.Level
 			}
 			else if (levelNumber == 43)
 			{
-				playerPosition = new Vector2((float)(windowWidth / 2 - Charlie.CurrentPlayer.PlayerTexture.Width / 6), -16 * blockSize - Charlie.CurrentPlayer.PlayerTexture.Height);
+				playerPosition = new Vector2(windowWidth / 2 - Charlie.CurrentPlayer.PlayerTexture.Width / 6, -16 * blockSize - Charlie.CurrentPlayer.PlayerTexture.Height);
 			}
 			else if (levelNumber == 44)
 			{
-				playerPosition = new Vector2((float)(windowWidth / 2 - Charlie.CurrentPlayer.PlayerTexture.Width / 6), windowHeight - blockSize - Charlie.CurrentPlayer.PlayerTexture.Height);
+				playerPosition = new Vector2(windowWidth / 2 - Charlie.CurrentPlayer.PlayerTexture.Width / 6, windowHeight - blockSize - Charlie.CurrentPlayer.PlayerTexture.Height);
 			}
 			else if (levelNumber == 45)
 			{
@@ -422,7 +422,7 @@ namespace Charlie__Windows_.Level
 			}
 			else if (levelNumber == 47)
 			{
-				playerPosition = new Vector2((float)(0), windowHeight - blockSize*2 - Charlie.CurrentPlayer.PlayerTexture.Height);
+				playerPosition = new Vector2(0, windowHeight - blockSize*2 - Charlie.CurrentPlayer.PlayerTexture.Height);
 			}
 			else if (levelNumber == 48)
 			{

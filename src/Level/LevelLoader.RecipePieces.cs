@@ -172,7 +172,7 @@ namespace Charlie__Windows_.Level
             {
                 for (int x = 208; x < 576; x += blockSize)
                 {
-                    recipeSet.Add(new RecipePiece(new Vector2((float)x, 336f)));
+                    recipeSet.Add(new RecipePiece(new Vector2(x, 336f)));
                 }
                 recipeSet.Add(new RecipePiece(new Vector2(720f, 368f)));
             }
