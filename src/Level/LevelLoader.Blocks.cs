@@ -595,10 +595,7 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(448f, 224f)));
                     list.Add(new NormalBlock(new Vector2(512f, 288f)));
                     list.Add(new NormalBlock(new Vector2(672f, 352f)));
-                    Ghost slimer = new Ghost(new Vector2(0f, 0f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    list.Add(slimer);
+                    list.Add(new Ghost(new Vector2(0f, 0f), slimerGhostTex) { Slimer = true });
                     return list;
                 }
                 case 36:
@@ -612,18 +609,9 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(168f, 80f)));
                     list.Add(new NormalBlock(new Vector2(368f, 80f)));
                     list.Add(new NormalBlock(new Vector2(568f, 80f)));
-                    Ghost middleSlimer = new Ghost(new Vector2(400 - (slimerGhostTex.Width / 2), 144f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    Ghost leftSlimer = new Ghost(new Vector2((280f - (slimerGhostTex.Width / 2)), 192f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    Ghost rightSlimer = new Ghost(new Vector2((520f - (slimerGhostTex.Width / 2)), 192f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    list.Add(middleSlimer);
-                    list.Add(leftSlimer);
-                    list.Add(rightSlimer);
+                    list.Add(new Ghost(new Vector2(400 - (slimerGhostTex.Width / 2), 144f), slimerGhostTex) { Slimer = true });
+                    list.Add(new Ghost(new Vector2((280f - (slimerGhostTex.Width / 2)), 192f), slimerGhostTex) { Slimer = true });
+                    list.Add(new Ghost(new Vector2((520f - (slimerGhostTex.Width / 2)), 192f), slimerGhostTex) { Slimer = true });
                     return list;
                 }
                 case 37:
@@ -642,18 +630,9 @@ namespace Charlie__Windows_.Level
                     upperBlock.UpdateRect(0, -320, 0, 0);
                     list.Add(lowerBlock);
                     list.Add(upperBlock);
-                    Ghost leftSlimer = new Ghost(new Vector2(200 - (ghostTex.Width / 2), 560f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    Ghost rightSlimer = new Ghost(new Vector2((600f - (ghostTex.Width / 2)), 560f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    Ghost farSlimer = new Ghost(new Vector2(-256f, -720f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    list.Add(leftSlimer);
-                    list.Add(rightSlimer);
-                    list.Add(farSlimer);
+                    list.Add(new Ghost(new Vector2(200 - (ghostTex.Width / 2), 560f), slimerGhostTex) { Slimer = true });
+                    list.Add(new Ghost(new Vector2((600f - (ghostTex.Width / 2)), 560f), slimerGhostTex) { Slimer = true });
+                    list.Add(new Ghost(new Vector2(-256f, -720f), slimerGhostTex) { Slimer = true });
                     return list;
                 }
                 case 38:
@@ -704,18 +683,9 @@ namespace Charlie__Windows_.Level
                     list.Add(new Gravestone(new Vector2(560f, 352f)));
                     list.Add(new Gravestone(new Vector2(176f, 160f)));
                     list.Add(new Gravestone(new Vector2(560f, 160f)));
-                    Gravestone leftSpawner = new Gravestone(new Vector2(0f, 256f)) {
-                        SpawnRegular = true
-                    };
-                    Gravestone rightSpawner = new Gravestone(new Vector2(736f, 256f)) {
-                        SpawnRegular = true
-                    };
-                    Gravestone topSpawner = new Gravestone(new Vector2(368f, 64f)) {
-                        SpawnRegular = true
-                    };
-                    list.Add(leftSpawner);
-                    list.Add(rightSpawner);
-                    list.Add(topSpawner);
+                    list.Add(new Gravestone(new Vector2(0f, 256f)) { SpawnRegular = true });
+                    list.Add(new Gravestone(new Vector2(736f, 256f)) { SpawnRegular = true });
+                    list.Add(new Gravestone(new Vector2(368f, 64f)) { SpawnRegular = true });
                     return list;
                 }
                 case 42:
@@ -733,14 +703,8 @@ namespace Charlie__Windows_.Level
                     list.Add(new Gravestone(new Vector2(512f, 64f)));
                     list.Add(new Gravestone(new Vector2(288f, 64f)));
                     list.Add(new Gravestone(new Vector2(64f, 64f)));
-                    Gravestone rightSpawner = new Gravestone(new Vector2(448f, 416f)) {
-                        SpawnSlimer = true
-                    };
-                    Gravestone leftSpawner = new Gravestone(new Vector2(288f, 416f)) {
-                        SpawnSlimer = true
-                    };
-                    list.Add(rightSpawner);
-                    list.Add(leftSpawner);
+                    list.Add(new Gravestone(new Vector2(448f, 416f)) { SpawnSlimer = true });
+                    list.Add(new Gravestone(new Vector2(288f, 416f)) { SpawnSlimer = true });
                     return list;
                 }
                 case 43:
@@ -748,10 +712,7 @@ namespace Charlie__Windows_.Level
                     list.Add(new Gravestone(new Vector2(368f, -832f)));
                     list.Add(new Gravestone(new Vector2(368f, -704f)));
                     list.Add(new Gravestone(new Vector2(368f, -576f)));
-                    Gravestone regularSpawner = new Gravestone(new Vector2(368f, -448f)) {
-                        SpawnRegular = true
-                    };
-                    list.Add(regularSpawner);
+                    list.Add(new Gravestone(new Vector2(368f, -448f)) { SpawnRegular = true });
                     list.Add(new NormalBlock(new Vector2(432f, -448f)));
                     list.Add(new NormalBlock(new Vector2(496f, -448f)));
                     list.Add(new NormalBlock(new Vector2(560f, -448f)));
@@ -761,19 +722,13 @@ namespace Charlie__Windows_.Level
                     list.Add(new Gravestone(new Vector2(688f, -320f)));
                     list.Add(new Gravestone(new Vector2(688f, -256f)));
                     list.Add(new Gravestone(new Vector2(688f, -192f)));
-                    Gravestone rightSlimerSpawner = new Gravestone(new Vector2(688f, -64f)) {
-                        SpawnSlimer = true
-                    };
-                    list.Add(rightSlimerSpawner);
+                    list.Add(new Gravestone(new Vector2(688f, -64f)) { SpawnSlimer = true });
                     list.Add(new NormalBlock(new Vector2(432f, -64f)));
                     list.Add(new NormalBlock(new Vector2(496f, -64f)));
                     list.Add(new NormalBlock(new Vector2(560f, -64f)));
                     list.Add(new NormalBlock(new Vector2(624f, -64f)));
                     list.Add(new NormalBlock(new Vector2(304f, -64f)));
-                    Gravestone middleSlimerSpawner = new Gravestone(new Vector2(368f, -64f)) {
-                        SpawnSlimer = true
-                    };
-                    list.Add(middleSlimerSpawner);
+                    list.Add(new Gravestone(new Vector2(368f, -64f)) { SpawnSlimer = true });
                     list.Add(new NormalBlock(new Vector2(240f, -64f)));
                     list.Add(new NormalBlock(new Vector2(176f, -64f)));
                     list.Add(new NormalBlock(new Vector2(112f, -64f)));
@@ -848,14 +803,8 @@ namespace Charlie__Windows_.Level
                     list.Add(new NormalBlock(new Vector2(568f, -1248f)));
                     list.Add(new Ghost(new Vector2((200f - (ghostTex.Width / 2)), -2464f), ghostTex));
                     list.Add(new Ghost(new Vector2((1280f - (ghostTex.Width / 2)), -2464f), ghostTex));
-                    Ghost upperSlimer = new Ghost(new Vector2(600f, -96f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    Ghost lowerSlimer = new Ghost(new Vector2(600f, 224f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    list.Add(upperSlimer);
-                    list.Add(lowerSlimer);
+                    list.Add(new Ghost(new Vector2(600f, -96f), slimerGhostTex) { Slimer = true });
+                    list.Add(new Ghost(new Vector2(600f, 224f), slimerGhostTex) { Slimer = true });
                     list.Add(new Ghost(new Vector2(-80f, -928f), ghostTex));
                     list.Add(new Ghost(new Vector2(-80f, -608f), ghostTex));
                     return list;
@@ -870,27 +819,12 @@ namespace Charlie__Windows_.Level
                     list.Add(new Ghost(new Vector2(896f, 528f), ghostTex));
                     list.Add(new Ghost(new Vector2(896f, -144f), ghostTex));
                     list.Add(new Ghost(new Vector2(1344f, 624f), ghostTex));
-                    Ghost firstSlimer = new Ghost(new Vector2(1344f, -240f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    Ghost secondSlimer = new Ghost(new Vector2(1792f, -192f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    list.Add(firstSlimer);
-                    list.Add(secondSlimer);
+                    list.Add(new Ghost(new Vector2(1344f, -240f), slimerGhostTex) { Slimer = true });
+                    list.Add(new Ghost(new Vector2(1792f, -192f), slimerGhostTex) { Slimer = true });
                     list.Add(new Ghost(new Vector2(2560f, 888f), ghostTex));
-                    Ghost thirdSlimer = new Ghost(new Vector2(2880f, -576f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    Ghost fourthSlimer = new Ghost(new Vector2(3136f, -576f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    Ghost fifthSlimer = new Ghost(new Vector2(3392f, 1152f), slimerGhostTex) {
-                        Slimer = true
-                    };
-                    list.Add(thirdSlimer);
-                    list.Add(fourthSlimer);
-                    list.Add(fifthSlimer);
+                    list.Add(new Ghost(new Vector2(2880f, -576f), slimerGhostTex) { Slimer = true });
+                    list.Add(new Ghost(new Vector2(3136f, -576f), slimerGhostTex) { Slimer = true });
+                    list.Add(new Ghost(new Vector2(3392f, 1152f), slimerGhostTex) { Slimer = true });
                     return list;
                 }
                 case 46:
@@ -909,30 +843,12 @@ namespace Charlie__Windows_.Level
                     list.Add(new Gravestone(new Vector2(512f, 192f)));
                     list.Add(new Gravestone(new Vector2(256f, 192f)));
                     list.Add(new Gravestone(new Vector2(-320f, 192f)));
-                    Gravestone leftRegularSpawner = new Gravestone(new Vector2(-576f, 416f)) {
-                        SpawnRegular = true
-                    };
-                    Gravestone leftSlimerSpawner = new Gravestone(new Vector2(-1088f, 416f)) {
-                        SpawnSlimer = true
-                    };
-                    Gravestone leftUpperSpawner = new Gravestone(new Vector2(-832f, 192f)) {
-                        SpawnRegular = true
-                    };
-                    Gravestone rightRegularSpawner = new Gravestone(new Vector2(512f, 416f)) {
-                        SpawnRegular = true
-                    };
-                    Gravestone rightSlimerSpawner = new Gravestone(new Vector2(1024f, 416f)) {
-                        SpawnSlimer = true
-                    };
-                    Gravestone rightUpperSpawner = new Gravestone(new Vector2(768f, 192f)) {
-                        SpawnRegular = true
-                    };
-                    list.Add(leftRegularSpawner);
-                    list.Add(leftSlimerSpawner);
-                    list.Add(leftUpperSpawner);
-                    list.Add(rightRegularSpawner);
-                    list.Add(rightSlimerSpawner);
-                    list.Add(rightUpperSpawner);
+                    list.Add(new Gravestone(new Vector2(-576f, 416f)) { SpawnRegular = true });
+                    list.Add(new Gravestone(new Vector2(-1088f, 416f)) { SpawnSlimer = true });
+                    list.Add(new Gravestone(new Vector2(-832f, 192f)) { SpawnRegular = true });
+                    list.Add(new Gravestone(new Vector2(512f, 416f)) { SpawnRegular = true });
+                    list.Add(new Gravestone(new Vector2(1024f, 416f)) { SpawnSlimer = true });
+                    list.Add(new Gravestone(new Vector2(768f, 192f)) { SpawnRegular = true });
                     return list;
                 }
                 case 45:
@@ -945,22 +861,10 @@ namespace Charlie__Windows_.Level
                         }
                         list.Add(new NormalBlock(new Vector2(windowWidth - (blockSize * column), 416f)));
                     }
-                    Gravestone firstSpawner = new Gravestone(new Vector2(480f, 416f)) {
-                        SpawnRegular = true
-                    };
-                    Gravestone secondSpawner = new Gravestone(new Vector2(416f, 416f)) {
-                        SpawnRegular = true
-                    };
-                    Gravestone thirdSpawner = new Gravestone(new Vector2(352f, 416f)) {
-                        SpawnRegular = true
-                    };
-                    Gravestone fourthSpawner = new Gravestone(new Vector2(288f, 416f)) {
-                        SpawnRegular = true
-                    };
-                    list.Add(firstSpawner);
-                    list.Add(secondSpawner);
-                    list.Add(thirdSpawner);
-                    list.Add(fourthSpawner);
+                    list.Add(new Gravestone(new Vector2(480f, 416f)) { SpawnRegular = true });
+                    list.Add(new Gravestone(new Vector2(416f, 416f)) { SpawnRegular = true });
+                    list.Add(new Gravestone(new Vector2(352f, 416f)) { SpawnRegular = true });
+                    list.Add(new Gravestone(new Vector2(288f, 416f)) { SpawnRegular = true });
                     list.Add(new NormalBlock(new Vector2(0f, 320f)));
                     for (int column = 1; column < 11; column++)
                     {
@@ -970,22 +874,10 @@ namespace Charlie__Windows_.Level
                         }
                         list.Add(new NormalBlock(new Vector2(windowWidth - (blockSize * column), 256f)));
                     }
-                    firstSpawner = new Gravestone(new Vector2(480f, 256f)) {
-                        SpawnSlimer = true
-                    };
-                    secondSpawner = new Gravestone(new Vector2(416f, 256f)) {
-                        SpawnSlimer = true
-                    };
-                    thirdSpawner = new Gravestone(new Vector2(352f, 256f)) {
-                        SpawnSlimer = true
-                    };
-                    fourthSpawner = new Gravestone(new Vector2(288f, 256f)) {
-                        SpawnSlimer = true
-                    };
-                    list.Add(firstSpawner);
-                    list.Add(secondSpawner);
-                    list.Add(thirdSpawner);
-                    list.Add(fourthSpawner);
+                    list.Add(new Gravestone(new Vector2(480f, 256f)) { SpawnSlimer = true });
+                    list.Add(new Gravestone(new Vector2(416f, 256f)) { SpawnSlimer = true });
+                    list.Add(new Gravestone(new Vector2(352f, 256f)) { SpawnSlimer = true });
+                    list.Add(new Gravestone(new Vector2(288f, 256f)) { SpawnSlimer = true });
                     list.Add(new NormalBlock(new Vector2(736f, 160f)));
                     for (float offset = 3.5f; offset < 13.5f; offset += 1f)
                     {
