@@ -1,14 +1,14 @@
+using Microsoft.Xna.Framework;
+using System.Collections.Generic;
+using Charlie__Windows_.Block;
+
 namespace Charlie__Windows_.Level
 {
-    using Block;
-    using Microsoft.Xna.Framework;
-    using System.Collections.Generic;
-
-    internal partial class LevelLoader
+    partial class LevelLoader
     {
-        private List<Charlie__Windows_.Block.Block> LoadBlockSet(int levelNumber)
+        private List<Block.Block> LoadBlockSet(int levelNumber)
         {
-            List<Charlie__Windows_.Block.Block> list = new List<Charlie__Windows_.Block.Block>();
+            List<Block.Block> list = new List<Block.Block>();
             switch (levelNumber)
             {
                 case 0:
