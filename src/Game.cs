@@ -1415,7 +1415,7 @@ namespace Charlie__Windows_
                 }
 
                 //Reloads block textures
-                levelLoader.LoadBlockTexture(grasslandLoad, (cavesLoad || factoryLoad) ? true : false, graveyardLoad, backgroundLoader);
+                levelLoader.LoadBlockTexture(grasslandLoad, cavesLoad || factoryLoad, graveyardLoad, backgroundLoader);
             }
         }
 

@@ -434,7 +434,7 @@ namespace Charlie__Windows_
             }
         }
 
-        private bool LineIntersectsRect(Microsoft.Xna.Framework.Point p1, Point p2, Rectangle r)
+        private bool LineIntersectsRect(Point p1, Point p2, Rectangle r)
         {
             return LineIntersectsLine(p1, p2, new Point(r.X, r.Y), new Point(r.X + r.Width, r.Y)) ||
                 LineIntersectsLine(p1, p2, new Point(r.X + r.Width, r.Y), new Point(r.X + r.Width, r.Y + r.Height)) ||
